@@ -4,6 +4,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Solmedor.net.DLL;
 using Solmedor.net.DShow;
+using SolmeDor_VIDEO_FORMAT_INFO = Solmedor.net.DLL.SolmeDor_VIDEO_FORMAT_INFO;
+using SolmeDor_VIDEO_MODE_INFO = Solmedor.net.DLL.SolmeDor_VIDEO_MODE_INFO;
+using SolmeDor_CAMERA_FRAME = Solmedor.net.DLL.SolmeDor_CAMERA_FRAME;
+using SWIGTYPE_p_unsigned_char = Solmedor.net.DLL.SWIGTYPE_p_unsigned_char;
 using System.Threading;
 
 namespace Solmedor.net

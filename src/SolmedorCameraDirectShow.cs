@@ -135,10 +135,10 @@ namespace Solmedor.net
             CheckCamera();
             buffer = new byte[size];
 
-            for (int i = (int)offset; i < offset + size; i += 4)
+            for (uint i = offset; i < offset + size; i += 4)
             {
                 int q;
-                if (_Camera.ReadQuad(i, out q) != DShowCS.S_OK)
+                if (_Camera.ReadQuad((int)i, out q) != DShowCS.S_OK)
                     return false;
 
                 int target = (int)(i - offset);
@@ -172,7 +172,7 @@ namespace Solmedor.net
         {
             CheckCamera();
             long size = buffer.Length;
-            for (int i = (int)offset; i < offset + size; i += 4)
+            for (uint i = offset; i < offset + size; i += 4)
             {
                 int target = (int)(i - offset);
                 int q = 0;
@@ -181,7 +181,7 @@ namespace Solmedor.net
                 q |= (buffer[target + 2]) << 8;
                 q |= (buffer[target + 3]);
 
-                if (_Camera.WriteQuad(i, q) != DShowCS.S_OK)
+                if (_Camera.WriteQuad((int)i, q) != DShowCS.S_OK)
                     return false;
             }
 

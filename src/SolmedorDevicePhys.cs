@@ -23,6 +23,15 @@ namespace Solmedor.net
         Variable_5 = 12,
         Variable_6 = 13,
         Variable_7 = 14,
+        /// <summary>
+        /// The first Format 7 (user-defined) resolution; the values from here up are Format 7
+        /// modes 0 to 7.
+        /// </summary>
+        MinF7Res = 7,
+        /// <summary>
+        /// Resolutions defined by the camera hardware (Format 7) start here.
+        /// </summary>
+        Hardware = 7,
         None = -1
     }
     /// <summary>
@@ -41,6 +50,10 @@ namespace Solmedor.net
         S_RGB_48 = 8,
         RAW_8 = 9,
         RAW_16 = 10,
+        /// <summary>
+        /// RGB at 16 bits a channel, the same value as RGB_48.
+        /// </summary>
+        RGB_16 = 6,
 
         None = -1
     };

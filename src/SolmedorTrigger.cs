@@ -158,7 +158,7 @@ public class SolmedorTrigger : IDisposable
 		if (Source != SolmedorTriggerSource.Source_SW)
 			throw new InvalidOperationException("The camera trigger source is not the software trigger.");
 			
-		uint triggerReg = _Camera.GetCommandRegBase() + 0x624;
+		uint triggerReg = _Camera.GetCommandRegBase() + (uint)SolmedorRegisterOffset.SoftwareTrigger;
 		uint srRaw;
 		if (!_Camera.ReadQuad(triggerReg, out srRaw))
 			throw new SolmedorException("Could not read the software trigger register.");

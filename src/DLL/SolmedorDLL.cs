@@ -124,6 +124,12 @@ namespace Solmedor.net.DLL
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public delegate void CONVERSIONCALLBACK(IntPtr frame, IntPtr context);
+    /// <summary>
+    /// Called after a bus reset on the 1394 adapter adapterIndex (1-based), possibly from a driver
+    /// thread. The same calling convention and lifetime rules as DISPLAYCALLBACK apply.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate void BUSRESETCALLBACK(uint adapterIndex, IntPtr context);
 
 
 }

@@ -820,6 +820,14 @@ public class CFiCamera : IDisposable {
   }
 
   /// <summary>
+  /// Values of m_byCameraState.
+  /// </summary>
+  public sealed class CAMERA_STATE {
+    public const byte NOT_RUNNING = 0;
+    public const byte RUNNING = 1;
+  }
+
+  /// <summary>
   /// This is protected so derived wrappers can tell whether they own the native object.
   /// </summary>
   protected bool swigCMemOwn;

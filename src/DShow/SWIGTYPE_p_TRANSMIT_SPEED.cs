@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Solmedor.net.DShow {
+
+/// <summary>
+/// Opaque wrapper around a native pointer; it never frees the pointer it holds.
+/// </summary>
+public class SWIGTYPE_p_TRANSMIT_SPEED {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_TRANSMIT_SPEED(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_TRANSMIT_SPEED() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_TRANSMIT_SPEED obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
