@@ -14,7 +14,7 @@
  * Bus reset: when a camera leaves the bus (SimRemoveCamera), the bus reset callback is called
  * synchronously, on the thread that called SimRemoveCamera, with the camera's adapter index.
  */
-#define _POSIX_C_SOURCE 200809L /* clock_gettime, pthread_condattr_setclock */
+#define _POSIX_C_SOURCE 200809L /* clock_gettime, clock_nanosleep */
 #include "sim.h"
 #include <pthread.h>
 #include <stdlib.h>
@@ -123,30 +123,17 @@ typedef struct {
 typedef struct {
     int32_t id;
     void *window;
-    int shown;
     CONVERSIONCALLBACK convert;
     void *context;
 } Display;
 
 static pthread_mutex_t mx = PTHREAD_MUTEX_INITIALIZER;
-static pthread_cond_t wake;      /* engines stopped or deleted */
-static pthread_once_t once = PTHREAD_ONCE_INIT;
 static Camera cameras[SLOTS];
 static Engine engines[SLOTS];
 static Display displays[SLOTS];
 static int32_t lastId;
 static BUSRESETCALLBACK busReset;
 static void *busResetContext;
-
-static void init_once(void)
-{
-    pthread_condattr_t attr;
-
-    pthread_condattr_init(&attr);
-    pthread_condattr_setclock(&attr, CLOCK_MONOTONIC);
-    pthread_cond_init(&wake, &attr);
-    pthread_condattr_destroy(&attr);
-}
 
 /* The slot a handle names, or NULL; callers hold mx. */
 static void *find(void *table, size_t size, const Handle *h)
@@ -627,7 +614,6 @@ API(int32_t, FiCreateIsochReceiveEngine)(Handle *h)
 {
     Engine *e;
 
-    pthread_once(&once, init_once);
     pthread_mutex_lock(&mx);
     e = TAKE(engines, h);
     pthread_mutex_unlock(&mx);
@@ -712,7 +698,6 @@ static int32_t engine_step(Handle *h, int step)
         }
         if (step > 1)
             e->id = h->Unused = 0;
-        pthread_cond_broadcast(&wake);
     }
     pthread_mutex_unlock(&mx);
     return e ? OK : INVALID_HANDLE;
@@ -795,7 +780,9 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
             until = deadline;
         if (s && ns_between(&e->due, &until) > 0)
             until = e->due;
-        pthread_cond_timedwait(&wake, &mx, &until);
+        pthread_mutex_unlock(&mx);
+        clock_nanosleep(CLOCK_MONOTONIC, TIMER_ABSTIME, &until, NULL);
+        pthread_mutex_lock(&mx);
     }
     pthread_mutex_unlock(&mx);
     return st;
@@ -844,8 +831,7 @@ API(int32_t, FiShowDisplayWindow)(Handle *h)
     Display *d;
 
     pthread_mutex_lock(&mx);
-    if ((d = FIND(displays, h)))
-        d->shown = 1;
+    d = FIND(displays, h);
     pthread_mutex_unlock(&mx);
     return d ? OK : INVALID_HANDLE;
 }
