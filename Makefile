@@ -1,4 +1,4 @@
-# Builds the library, the native stand-ins in stubs/ and the tests, then runs the tests under
+# Builds the library, the native stand-ins in stubs/, the tests and the example, then runs the tests under
 # Mono with an X display: `make test`.
 CONFIG = Release
 TESTS = tests/bin/$(CONFIG)/net48/Solmedor.net.Tests.dll
@@ -12,6 +12,7 @@ all: build
 build:
 	$(MAKE) -C stubs
 	dotnet build tests/Solmedor.net.Tests.csproj -c $(CONFIG) -nologo
+	dotnet build examples/CameraExample.csproj -c $(CONFIG) -nologo
 
 test: build
 	xvfb-run -a mono $(RUNNER) $(TESTS) -parallel none -noshadow 2>&1 | tee tests/bin/results.txt
