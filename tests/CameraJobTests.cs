@@ -192,14 +192,29 @@ namespace Solmedor.net.Tests
             Assert.True(format.IsUserDefined);
             Assert.Equal(640, format.UserDefined.MaxWidth);
             format.UserDefined.SetROI(16, 8, 320, 240);
-            format.UserDefined.PacketSize = format.UserDefined.MaxPacketSize;
+            ushort packetSize = (ushort)(format.UserDefined.MaxPacketSize - format.UserDefined.PacketSizeUnit);
+            format.UserDefined.PacketSize = packetSize;
             format.Save();
 
-            ushort width, height;
-            camera.GetCurrentResolution(out width, out height);
-            Assert.Equal(320, width);
-            Assert.Equal(240, height);
+            SolmedorUserDefinedStreamFormat current = camera.StreamFormat.UserDefined;
+            Assert.Equal(16, current.Left);
+            Assert.Equal(248, current.Bottom);
+            Assert.Equal(packetSize, current.PacketSize);
             Assert.Equal(new Size(320, 240), CaptureFrames(camera, 1)[0].Size);
+        }
+
+        [Fact]
+        public void RawModeOverrideAndConversionReachTheCamera()
+        {
+            SolmedorCamera camera = Open(SolmedorBackend.DirectShow, MonoModel);
+            SolmedorStreamFormat format = camera.RetrieveStreamFormat(SolmedorPixelFormat.RAW_8, SolmedorResolution.Variable);
+            format.Save();
+
+            format.RawModeOverride = SolmedorRawMode.BGGR;
+            camera.RawConversion = SolmedorRawConversion.NearestNeighbor;
+
+            Assert.Equal(SolmedorRawMode.BGGR, camera.StreamFormat.RawModeOverride);
+            Assert.Equal(new Size(640, 480), CaptureFrames(camera, 1)[0].Size);
         }
 
         [Theory]
