@@ -788,7 +788,7 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
     return st;
 }
 
-/* 24-bit B, G, R, top row first. */
+/* 24-bit B, G, R, top row first; RAW 8 by the frame's RawMode and RawConversion. */
 API(int32_t, Yuv2Rgb)(SolmeDor_CAMERA_FRAME *frame, uint8_t *rgb, uint32_t *size)
 {
     uint32_t need;
@@ -801,7 +801,10 @@ API(int32_t, Yuv2Rgb)(SolmeDor_CAMERA_FRAME *frame, uint8_t *rgb, uint32_t *size
         *size = need;
         return BUFFER_TOO_SMALL;
     }
-    if (sim_to_rgb24(frame->PixelFormat, frame->uFrameWidth, frame->uFrameHeight, frame->pCameraFrameBuffer, rgb))
+    if (frame->PixelFormat == SIM_RAW_8)
+        sim_debayer(frame->pCameraFrameBuffer, frame->uFrameWidth, frame->uFrameHeight, frame->RawMode,
+                    frame->RawConversion != 0, rgb);
+    else if (sim_to_rgb24(frame->PixelFormat, frame->uFrameWidth, frame->uFrameHeight, frame->pCameraFrameBuffer, rgb))
         return NOT_SUPPORTED;
     *size = need;
     return OK;

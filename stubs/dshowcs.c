@@ -261,8 +261,7 @@ API(uint8_t *, CAMERA_GUID_Bytes_get)(CAMERA_GUID *g) { return g->Bytes; }
 
 /* ---- pixel formats ---- */
 
-/* SolmeDor raw mode (1 RGGB, 2 GRBG, 3 GBRG, 4 BGGR, 0 none) to IIDC COLOR_FILTER_ID, and back. */
-static const int8_t filterOfRawMode[5] = { -1, 0, 2, 1, 3 };
+/* IIDC COLOR_FILTER_ID to SolmeDor raw mode (1 RGGB, 2 GRBG, 3 GBRG, 4 BGGR). */
 static const uint8_t rawModeOfFilter[4] = { 1, 3, 2, 4 };
 
 static int raw_mode(CFiCamera *c)
@@ -290,46 +289,6 @@ static int current_pixel_format(CFiCamera *c)
 
     sim_current_format(c->sim, NULL, NULL, NULL, NULL, NULL, &pf);
     return pf;
-}
-
-/* Bayer RAW 8 to B, G, R, top row first. A pixel keeps its own sample for its color; the other
- * colors are averaged over the pixel's 2x2 cell (nearest neighbour) or its 3x3 neighbourhood
- * (bilinear). filter -1: no color filter, gray. */
-static unsigned color_at(int filter, unsigned x, unsigned y)
-{
-    static const char cfa[4][5] = { "RGGB", "GBRG", "GRBG", "BGGR" };
-    char color = cfa[filter][(y & 1) * 2 + (x & 1)];
-
-    return color == 'R' ? 2 : color == 'G' ? 1 : 0; /* index in B, G, R */
-}
-
-static void debayer(const uint8_t *in, unsigned w, unsigned h, int filter, int bilinear, uint8_t *out)
-{
-    unsigned x, y, sx, sy, k;
-
-    for (y = 0; y < h; y++) {
-        for (x = 0; x < w; x++) {
-            unsigned sum[3] = { 0 }, n[3] = { 0 };
-            unsigned x0 = bilinear ? (x ? x - 1 : 0) : x & ~1u, y0 = bilinear ? (y ? y - 1 : 0) : y & ~1u;
-            unsigned x1 = bilinear ? x + 1 : x0 + 1, y1 = bilinear ? y + 1 : y0 + 1;
-            uint8_t *p = out + 3 * ((size_t)y * w + x), own = in[(size_t)y * w + x];
-
-            if (filter < 0) {
-                p[0] = p[1] = p[2] = own;
-                continue;
-            }
-            for (sy = y0; sy <= y1 && sy < h; sy++) {
-                for (sx = x0; sx <= x1 && sx < w; sx++) {
-                    k = color_at(filter, sx, sy);
-                    sum[k] += in[(size_t)sy * w + sx];
-                    n[k]++;
-                }
-            }
-            for (k = 0; k < 3; k++)
-                p[k] = (uint8_t)(n[k] ? sum[k] / n[k] : 0);
-            p[color_at(filter, x, y)] = own;
-        }
-    }
 }
 
 static void fill_bmih(BITMAPINFOHEADER *b, int format, unsigned w, unsigned h, size_t bytes)
@@ -388,7 +347,7 @@ static void *stream_main(void *arg)
         FiCallbackEx cb;
         void *context, *buffer;
         int32_t format;
-        int pf, filter, bilinear;
+        int pf, mode, bilinear;
         unsigned w, h, y;
         uint32_t no;
         size_t line, stride, bytes;
@@ -406,7 +365,7 @@ static void *stream_main(void *arg)
         format = c->callbackFormat;
         context = c->callbackContext;
         no = c->frameNo++;
-        filter = filterOfRawMode[raw_mode(c)];
+        mode = raw_mode(c);
         bilinear = c->rawConversion != 0;
         bytes = sim_frame_bytes(pf, w, h);
         if (!cb || !bytes || !deliverable(pf, format))
@@ -421,7 +380,7 @@ static void *stream_main(void *arg)
             line = (size_t)w * 3;
             grow(&rgb, &rgbSize, line * h);
             if (pf == SIM_RAW_8)
-                debayer(raw, w, h, filter, bilinear, rgb);
+                sim_debayer(raw, w, h, mode, bilinear, rgb);
             else
                 sim_to_rgb24(pf, w, h, raw, rgb);
             buffer = rgb;

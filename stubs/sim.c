@@ -1082,6 +1082,48 @@ int sim_to_rgb24(int pixelFormat, unsigned width, unsigned height, const uint8_t
     }
 }
 
+/* SolmeDor raw mode (1 RGGB, 2 GRBG, 3 GBRG, 4 BGGR, 0 none) to IIDC COLOR_FILTER_ID. */
+static const int8_t filterOfRawMode[5] = { -1, 0, 2, 1, 3 };
+
+/* A pixel keeps its own sample for its color; the other colors are averaged over the pixel's 2x2
+ * cell (nearest neighbour) or its 3x3 neighbourhood (bilinear). filter -1: no color filter, gray. */
+static unsigned color_at(int filter, unsigned x, unsigned y)
+{
+    char color = cfaNames[filter][(y & 1) * 2 + (x & 1)];
+
+    return color == 'R' ? 2 : color == 'G' ? 1 : 0; /* index in B, G, R */
+}
+
+void sim_debayer(const uint8_t *in, unsigned w, unsigned h, int rawMode, int bilinear, uint8_t *out)
+{
+    unsigned x, y, sx, sy, k;
+    int filter = rawMode >= 0 && rawMode <= 4 ? filterOfRawMode[rawMode] : -1;
+
+    for (y = 0; y < h; y++) {
+        for (x = 0; x < w; x++) {
+            unsigned sum[3] = { 0 }, n[3] = { 0 };
+            unsigned x0 = bilinear ? (x ? x - 1 : 0) : x & ~1u, y0 = bilinear ? (y ? y - 1 : 0) : y & ~1u;
+            unsigned x1 = bilinear ? x + 1 : x0 + 1, y1 = bilinear ? y + 1 : y0 + 1;
+            uint8_t *p = out + 3 * ((size_t)y * w + x), own = in[(size_t)y * w + x];
+
+            if (filter < 0) {
+                p[0] = p[1] = p[2] = own;
+                continue;
+            }
+            for (sy = y0; sy <= y1 && sy < h; sy++) {
+                for (sx = x0; sx <= x1 && sx < w; sx++) {
+                    k = color_at(filter, sx, sy);
+                    sum[k] += in[(size_t)sy * w + sx];
+                    n[k]++;
+                }
+            }
+            for (k = 0; k < 3; k++)
+                p[k] = (uint8_t)(n[k] ? sum[k] / n[k] : 0);
+            p[color_at(filter, x, y)] = own;
+        }
+    }
+}
+
 /* ---- removal ---- */
 
 void sim_on_removal(sim_removal_fn fn, void *context)

@@ -103,6 +103,10 @@ void sim_render(SimCamera *cam, uint32_t frameNo, int pixelFormat, unsigned widt
 /* Converts Y mono 8, YUV 4:1:1, 4:2:2 (U Y V Y), 4:4:4 (U Y V) and RGB 24 to 24-bit pixels in
  * the Windows bitmap order B, G, R, top row first. Returns 0, or -1 for another pixel format. */
 int sim_to_rgb24(int pixelFormat, unsigned width, unsigned height, const uint8_t *in, uint8_t *out);
+/* Bayer RAW 8 to B, G, R, top row first, laid out as SolmeDor raw mode rawMode says (1 RGGB,
+ * 2 GRBG, 3 GBRG, 4 BGGR; 0 or another value: no color filter, gray); bilinear 0 averages over
+ * 2x2 cells (nearest neighbour), else over 3x3 neighbourhoods. */
+void sim_debayer(const uint8_t *in, unsigned width, unsigned height, int rawMode, int bilinear, uint8_t *out);
 
 /* ---- removal ---- */
 typedef void (*sim_removal_fn)(SimCamera *cam, void *context);

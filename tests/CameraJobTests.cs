@@ -203,18 +203,27 @@ namespace Solmedor.net.Tests
             Assert.Equal(new Size(320, 240), CaptureFrames(camera, 1)[0].Size);
         }
 
-        [Fact]
-        public void RawModeOverrideAndConversionReachTheCamera()
+        [Theory]
+        [InlineData(SolmedorBackend.DirectShow)]
+        [InlineData(SolmedorBackend.Driver1394)]
+        public void RawModeOverrideAndConversionReachTheCamera(SolmedorBackend backend)
         {
-            SolmedorCamera camera = Open(SolmedorBackend.DirectShow, MonoModel);
+            SolmedorCamera camera = Open(backend, MonoModel);
             SolmedorStreamFormat format = camera.RetrieveStreamFormat(SolmedorPixelFormat.RAW_8, SolmedorResolution.Variable);
             format.Save();
-
-            format.RawModeOverride = SolmedorRawMode.BGGR;
+            Assert.Equal(SolmedorRawMode.RGGB, camera.StreamFormat.RawModeOverride);
             camera.RawConversion = SolmedorRawConversion.NearestNeighbor;
 
-            Assert.Equal(SolmedorRawMode.BGGR, camera.StreamFormat.RawModeOverride);
-            Assert.Equal(new Size(640, 480), CaptureFrames(camera, 1)[0].Size);
+            // The simulated scene is blue at its top right corner, whatever the frame number: the
+            // camera's own layout shows more blue than red there, the swapped layout the reverse.
+            format.RawModeOverride = SolmedorRawMode.RGGB;
+            Color own = CaptureFrames(camera, 1)[0].GetPixel(639, 0);
+            format.RawModeOverride = SolmedorRawMode.BGGR;
+            Bitmap swapped = CaptureFrames(camera, 1)[0];
+
+            Assert.Equal(new Size(640, 480), swapped.Size);
+            Assert.True(own.B > own.R, "own layout " + own);
+            Assert.True(swapped.GetPixel(639, 0).R > swapped.GetPixel(639, 0).B, "swapped layout " + swapped.GetPixel(639, 0));
         }
 
         [Theory]
