@@ -721,18 +721,6 @@ static SimCamera *sender(const Engine *e)
     return NULL;
 }
 
-static void add_ns(struct timespec *t, int64_t ns)
-{
-    ns += t->tv_nsec;
-    t->tv_sec += ns / 1000000000;
-    t->tv_nsec = ns % 1000000000;
-}
-
-static int64_t ns_between(const struct timespec *a, const struct timespec *b)
-{
-    return (int64_t)(b->tv_sec - a->tv_sec) * 1000000000 + (b->tv_nsec - a->tv_nsec);
-}
-
 API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, uint32_t timeout)
 {
     struct timespec deadline, now, until;
@@ -741,7 +729,7 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
     int32_t st = TIMEOUT;
 
     clock_gettime(CLOCK_MONOTONIC, &deadline);
-    add_ns(&deadline, (int64_t)timeout * 1000000);
+    sim_add_ns(&deadline, (int64_t)timeout * 1000000);
     pthread_mutex_lock(&mx);
     for (;;) {
         if (!(e = FIND(engines, h)) || !frame) {
@@ -750,11 +738,8 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
         }
         s = e->started ? sender(e) : NULL;
         clock_gettime(CLOCK_MONOTONIC, &now);
-        if (s && ns_between(&e->due, &now) >= 0) {
-            double fps = sim_frame_rate(s);
-            add_ns(&e->due, (int64_t)(1e9 / (fps < 5 ? 5 : fps > 60 ? 60 : fps)));
-            if (ns_between(&e->due, &now) > 500000000) /* fell behind: start over */
-                e->due = now;
+        if (s && sim_ns_between(&e->due, &now) >= 0) {
+            sim_next_frame_due(s, &e->due, &now);
             if (!sim_trigger_gate(s))
                 continue;
             sim_render(s, e->frameNo, e->pf, e->width, e->height, e->buf);
@@ -767,18 +752,18 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
             frame->PixelFormat = e->pf;
             frame->ChannelNumber = (uint8_t)e->channel;
             frame->RawMode = e->rawMode;
-            frame->dwTimeStamp = (uint32_t)(ns_between(&e->start, &now) / 1000000);
+            frame->dwTimeStamp = (uint32_t)(sim_ns_between(&e->start, &now) / 1000000);
             e->frameNo++;
             st = OK;
             break;
         }
-        if (ns_between(&now, &deadline) <= 0)
+        if (sim_ns_between(&now, &deadline) <= 0)
             break;
         until = now;
-        add_ns(&until, 10000000); /* look again at least every 10 ms */
-        if (ns_between(&deadline, &until) > 0)
+        sim_add_ns(&until, 10000000); /* look again at least every 10 ms */
+        if (sim_ns_between(&deadline, &until) > 0)
             until = deadline;
-        if (s && ns_between(&e->due, &until) > 0)
+        if (s && sim_ns_between(&e->due, &until) > 0)
             until = e->due;
         pthread_mutex_unlock(&mx);
         clock_nanosleep(CLOCK_MONOTONIC, TIMER_ABSTIME, &until, NULL);

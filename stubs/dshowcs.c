@@ -309,19 +309,6 @@ static void fill_bmih(BITMAPINFOHEADER *b, int format, unsigned w, unsigned h, s
 
 /* ---- streaming ---- */
 
-static void add_seconds(struct timespec *t, double s)
-{
-    long ns = t->tv_nsec + (long)(s * 1e9);
-
-    t->tv_sec += ns / 1000000000L;
-    t->tv_nsec = ns % 1000000000L;
-}
-
-static double seconds_between(const struct timespec *a, const struct timespec *b)
-{
-    return (double)(b->tv_sec - a->tv_sec) + (b->tv_nsec - a->tv_nsec) / 1e9;
-}
-
 static void grow(uint8_t **buffer, size_t *size, size_t need)
 {
     if (*size < need)
@@ -343,7 +330,6 @@ static void *stream_main(void *arg)
     due = start;
     LOCK();
     while (c->running) {
-        double fps = sim_frame_rate(c->sim);
         FiCallbackEx cb;
         void *context, *buffer;
         int32_t format;
@@ -352,10 +338,8 @@ static void *stream_main(void *arg)
         uint32_t no;
         size_t line, stride, bytes;
 
-        add_seconds(&due, 1.0 / (fps < 5 ? 5 : fps > 60 ? 60 : fps));
         clock_gettime(CLOCK_MONOTONIC, &now);
-        if (seconds_between(&due, &now) > 0.5) /* fell behind: start over */
-            due = now;
+        sim_next_frame_due(c->sim, &due, &now);
         while (c->running && pthread_cond_timedwait(&c->wake, &mx, &due) != ETIMEDOUT)
             ;
         if (!c->running || !sim_trigger_gate(c->sim))
@@ -397,7 +381,7 @@ static void *stream_main(void *arg)
         }
         fill_bmih(&bmih, format, w, h, bytes);
         clock_gettime(CLOCK_MONOTONIC, &now);
-        cb(no, seconds_between(&start, &now), buffer, &bmih, context);
+        cb(no, sim_ns_between(&start, &now) / 1e9, buffer, &bmih, context);
         LOCK();
     }
     c->threadAlive = 0;

@@ -937,6 +937,27 @@ double sim_frame_rate(SimCamera *cam)
     return r;
 }
 
+void sim_add_ns(struct timespec *t, int64_t ns)
+{
+    ns += t->tv_nsec;
+    t->tv_sec += ns / 1000000000;
+    t->tv_nsec = ns % 1000000000;
+}
+
+int64_t sim_ns_between(const struct timespec *a, const struct timespec *b)
+{
+    return (int64_t)(b->tv_sec - a->tv_sec) * 1000000000 + (b->tv_nsec - a->tv_nsec);
+}
+
+void sim_next_frame_due(SimCamera *cam, struct timespec *due, const struct timespec *now)
+{
+    double fps = sim_frame_rate(cam);
+
+    sim_add_ns(due, (int64_t)(1e9 / (fps < 5 ? 5 : fps > 60 ? 60 : fps)));
+    if (sim_ns_between(due, now) > 500000000) /* fell behind: start over */
+        *due = *now;
+}
+
 int sim_trigger_gate(SimCamera *cam)
 {
     uint32_t t;

@@ -12,6 +12,7 @@
 
 #include <stddef.h>
 #include <stdint.h>
+#include <time.h>
 
 #define SIM_EXPORT __attribute__((visibility("default")))
 
@@ -134,6 +135,13 @@ static inline uint32_t sim_set_bits(uint32_t q, unsigned from, unsigned to, uint
 /* Frames a second the camera sends in its current format: the IIDC rate (register 0x600) for
  * formats 0 to 2, 8000 packets a second over the packets a frame for Format 7; 0 if removed. */
 double sim_frame_rate(SimCamera *cam);
+
+/* Frame pacing, on CLOCK_MONOTONIC readings: moves *due on by one frame at the camera's rate,
+ * held to 5..60 fps; a due time still more than half a second behind now (the stream fell
+ * behind) starts over at now. sim_ns_between gives b - a in nanoseconds. */
+void sim_next_frame_due(SimCamera *cam, struct timespec *due, const struct timespec *now);
+void sim_add_ns(struct timespec *t, int64_t ns);
+int64_t sim_ns_between(const struct timespec *a, const struct timespec *b);
 
 /* Says whether the camera sends a frame now, as its trigger (IIDC 0x830) decides: 1 when the
  * trigger is off; with the trigger on and the software source (7), 1 once for every software

@@ -221,9 +221,11 @@ namespace Solmedor.net.Tests
             format.RawModeOverride = SolmedorRawMode.BGGR;
             Bitmap swapped = CaptureFrames(camera, 1)[0];
 
+            Color swappedCorner = swapped.GetPixel(639, 0);
+
             Assert.Equal(new Size(640, 480), swapped.Size);
             Assert.True(own.B > own.R, "own layout " + own);
-            Assert.True(swapped.GetPixel(639, 0).R > swapped.GetPixel(639, 0).B, "swapped layout " + swapped.GetPixel(639, 0));
+            Assert.True(swappedCorner.R > swappedCorner.B, "swapped layout " + swappedCorner);
         }
 
         [Theory]
