@@ -751,7 +751,7 @@ API(int32_t, FiGetNextCompleteFrame)(SolmeDor_CAMERA_FRAME *frame, Handle *h, ui
             frame->uPackets = e->packets;
             frame->PixelFormat = e->pf;
             frame->ChannelNumber = (uint8_t)e->channel;
-            frame->RawMode = e->rawMode;
+            frame->RawMode = e->rawMode ? e->rawMode : (uint8_t)sim_raw_mode(s);
             frame->dwTimeStamp = (uint32_t)(sim_ns_between(&e->start, &now) / 1000000);
             e->frameNo++;
             st = OK;

@@ -261,20 +261,10 @@ API(uint8_t *, CAMERA_GUID_Bytes_get)(CAMERA_GUID *g) { return g->Bytes; }
 
 /* ---- pixel formats ---- */
 
-/* IIDC COLOR_FILTER_ID to SolmeDor raw mode (1 RGGB, 2 GRBG, 3 GBRG, 4 BGGR). */
-static const uint8_t rawModeOfFilter[4] = { 1, 3, 2, 4 };
-
+/* The raw mode set on the camera, else the camera's own color filter. */
 static int raw_mode(CFiCamera *c)
 {
-    unsigned f, m;
-    uint32_t q;
-
-    if (c->rawMode >= 0)
-        return c->rawMode;
-    sim_current_format(c->sim, &f, &m, NULL, NULL, NULL, NULL);
-    if (f != 7 || sim_read_quad(c->sim, sim_f7_offset(c->sim, m) + 0x54, &q))
-        return 0;
-    return rawModeOfFilter[(q >> 24) & 3];
+    return c->rawMode >= 0 ? c->rawMode : sim_raw_mode(c->sim);
 }
 
 /* The callback gets the camera's own format, or RGB 24 from those that convert to it. */

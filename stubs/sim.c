@@ -1105,6 +1105,19 @@ int sim_to_rgb24(int pixelFormat, unsigned width, unsigned height, const uint8_t
 
 /* SolmeDor raw mode (1 RGGB, 2 GRBG, 3 GBRG, 4 BGGR, 0 none) to IIDC COLOR_FILTER_ID. */
 static const int8_t filterOfRawMode[5] = { -1, 0, 2, 1, 3 };
+/* IIDC COLOR_FILTER_ID to SolmeDor raw mode. */
+static const uint8_t rawModeOfFilter[4] = { 1, 3, 2, 4 };
+
+int sim_raw_mode(SimCamera *cam)
+{
+    unsigned f, m;
+    uint32_t q;
+
+    sim_current_format(cam, &f, &m, NULL, NULL, NULL, NULL);
+    if (f != 7 || sim_read_quad(cam, sim_f7_offset(cam, m) + 0x54, &q))
+        return 0;
+    return rawModeOfFilter[(q >> 24) & 3];
+}
 
 /* A pixel keeps its own sample for its color; the other colors are averaged over the pixel's 2x2
  * cell (nearest neighbour) or its 3x3 neighbourhood (bilinear). filter -1: no color filter, gray. */

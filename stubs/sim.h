@@ -108,6 +108,9 @@ int sim_to_rgb24(int pixelFormat, unsigned width, unsigned height, const uint8_t
  * 2 GRBG, 3 GBRG, 4 BGGR; 0 or another value: no color filter, gray); bilinear 0 averages over
  * 2x2 cells (nearest neighbour), else over 3x3 neighbourhoods. */
 void sim_debayer(const uint8_t *in, unsigned width, unsigned height, int rawMode, int bilinear, uint8_t *out);
+/* The camera's own Bayer layout as a SolmeDor raw mode, from its current Format 7 mode's
+ * COLOR_FILTER_ID; 0 when it is not in Format 7 or the register can't be read. */
+int sim_raw_mode(SimCamera *cam);
 
 /* ---- removal ---- */
 typedef void (*sim_removal_fn)(SimCamera *cam, void *context);

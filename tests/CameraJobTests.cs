@@ -215,8 +215,8 @@ namespace Solmedor.net.Tests
             camera.RawConversion = SolmedorRawConversion.NearestNeighbor;
 
             // The simulated scene is blue at its top right corner, whatever the frame number: the
-            // camera's own layout shows more blue than red there, the swapped layout the reverse.
-            format.RawModeOverride = SolmedorRawMode.RGGB;
+            // camera's own layout, taken with the override at Auto, shows more blue than red there,
+            // the swapped layout the reverse.
             Color own = CaptureFrames(camera, 1)[0].GetPixel(639, 0);
             format.RawModeOverride = SolmedorRawMode.BGGR;
             Bitmap swapped = CaptureFrames(camera, 1)[0];
