@@ -1110,13 +1110,13 @@ static const uint8_t rawModeOfFilter[4] = { 1, 3, 2, 4 };
 
 int sim_raw_mode(SimCamera *cam)
 {
-    unsigned f, m;
-    uint32_t q;
+    int m, mode = 0;
 
-    sim_current_format(cam, &f, &m, NULL, NULL, NULL, NULL);
-    if (f != 7 || sim_read_quad(cam, sim_f7_offset(cam, m) + 0x54, &q))
-        return 0;
-    return rawModeOfFilter[(q >> 24) & 3];
+    LOCK();
+    if (cam->present && (m = current_f7_mode(cam)) >= 0 && sim_f7_offset(cam, (unsigned)m))
+        mode = rawModeOfFilter[sim_bits(Q(cam, F7(m) + 0x54), 0, 7) & 3];
+    UNLOCK();
+    return mode;
 }
 
 /* A pixel keeps its own sample for its color; the other colors are averaged over the pixel's 2x2
