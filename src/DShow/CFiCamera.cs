@@ -653,12 +653,12 @@ public class CFiCamera : IDisposable {
     return ret;
   }
 
-  public int GetEncodingProfileDesc(uint a_ProfileIndex, string a_ProfileDescription, out uint a_DescriptionLength) {
+  public int GetEncodingProfileDesc(uint a_ProfileIndex, System.Text.StringBuilder a_ProfileDescription, out uint a_DescriptionLength) {
     int ret = DShowCSPINVOKE.CFiCamera_GetEncodingProfileDesc(swigCPtr, a_ProfileIndex, a_ProfileDescription, out a_DescriptionLength);
     return ret;
   }
 
-  public int GetEncodingProfileName(uint a_ProfileIndex, string a_ProfileName, out uint a_NameLength) {
+  public int GetEncodingProfileName(uint a_ProfileIndex, System.Text.StringBuilder a_ProfileName, out uint a_NameLength) {
     int ret = DShowCSPINVOKE.CFiCamera_GetEncodingProfileName(swigCPtr, a_ProfileIndex, a_ProfileName, out a_NameLength);
     return ret;
   }

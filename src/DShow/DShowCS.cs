@@ -230,12 +230,12 @@ public class DShowCS {
   /// The path string is passed with a separate length, which the native side is given to use as the
   /// limit.
   /// </summary>
-  public static uint ubGetXMLPathNameToLoadW(string a_szPathName, uint a_uPathNameLength) {
+  public static uint ubGetXMLPathNameToLoadW(System.Text.StringBuilder a_szPathName, uint a_uPathNameLength) {
     uint ret = DShowCSPINVOKE.ubGetXMLPathNameToLoadW(a_szPathName, a_uPathNameLength);
     return ret;
   }
 
-  public static uint ubGetXMLPathNameToSaveW(string a_szDefaultName, string a_szPathName, uint a_uPathNameLength) {
+  public static uint ubGetXMLPathNameToSaveW(string a_szDefaultName, System.Text.StringBuilder a_szPathName, uint a_uPathNameLength) {
     uint ret = DShowCSPINVOKE.ubGetXMLPathNameToSaveW(a_szDefaultName, a_szPathName, a_uPathNameLength);
     return ret;
   }
@@ -267,7 +267,7 @@ public class DShowCS {
     return ret;
   }
 
-  public static void ubGetAdapterDescriptionW(byte[] a_pGUID, uint a_uSpeedCode, string a_szDescription) {
+  public static void ubGetAdapterDescriptionW(byte[] a_pGUID, uint a_uSpeedCode, System.Text.StringBuilder a_szDescription) {
     DShowCSPINVOKE.ubGetAdapterDescriptionW(a_pGUID, a_uSpeedCode, a_szDescription);
   }
 

@@ -1688,14 +1688,14 @@ partial class DShowCSPINVOKE {
   public static extern uint ubGetCameraImageIndexW([MarshalAs(UnmanagedType.LPWStr)] string jarg1, byte[] jarg2);
 
   /// <summary>
-  /// A managed string is immutable, and the marshaler passes a temporary UTF-16 copy. Anything the
-  /// native side writes into that buffer does not reach the caller's string.
+  /// The path buffer is a StringBuilder, so the UTF-16 text that the native side writes into it,
+  /// up to the length in jarg2, reaches the caller.
   /// </summary>
   [DllImport("DShowCS", EntryPoint="CSharp_ubGetXMLPathNameToLoadW")]
-  public static extern uint ubGetXMLPathNameToLoadW([MarshalAs(UnmanagedType.LPWStr)] string jarg1, uint jarg2);
+  public static extern uint ubGetXMLPathNameToLoadW([MarshalAs(UnmanagedType.LPWStr)] global::System.Text.StringBuilder jarg1, uint jarg2);
 
   [DllImport("DShowCS", EntryPoint="CSharp_ubGetXMLPathNameToSaveW")]
-  public static extern uint ubGetXMLPathNameToSaveW([MarshalAs(UnmanagedType.LPWStr)] string jarg1, [MarshalAs(UnmanagedType.LPWStr)] string jarg2, uint jarg3);
+  public static extern uint ubGetXMLPathNameToSaveW([MarshalAs(UnmanagedType.LPWStr)] string jarg1, [MarshalAs(UnmanagedType.LPWStr)] global::System.Text.StringBuilder jarg2, uint jarg3);
 
   [DllImport("DShowCS", EntryPoint="CSharp_ubParseROM")]
   public static extern int ubParseROM(HandleRef jarg1, IntPtr jarg2, HandleRef jarg3);
@@ -1713,7 +1713,7 @@ partial class DShowCSPINVOKE {
   public static extern uint ubGetAdapterImageIndex(byte[] jarg1, uint jarg2);
 
   [DllImport("DShowCS", EntryPoint="CSharp_ubGetAdapterDescriptionW")]
-  public static extern void ubGetAdapterDescriptionW(byte[] jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] string jarg3);
+  public static extern void ubGetAdapterDescriptionW(byte[] jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] global::System.Text.StringBuilder jarg3);
 
   /// <summary>
   /// The uint in jarg2 is an out value and is set by the native call. Read it only when the int
@@ -2154,14 +2154,14 @@ partial class DShowCSPINVOKE {
   public static extern int CFiCamera_ShowColorBars(HandleRef jarg1, int jarg2);
 
   /// <summary>
-  /// The description buffer is a managed string passed as a UTF-16 copy, and the out uint reports a
-  /// length. Native text written into the copy does not reach the caller.
+  /// The description buffer is a StringBuilder that receives the native UTF-16 text, and the out
+  /// uint reports a length.
   /// </summary>
   [DllImport("DShowCS", EntryPoint="CSharp_CFiCamera_GetEncodingProfileDesc")]
-  public static extern int CFiCamera_GetEncodingProfileDesc(HandleRef jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] string jarg3, out uint jarg4);
+  public static extern int CFiCamera_GetEncodingProfileDesc(HandleRef jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] global::System.Text.StringBuilder jarg3, out uint jarg4);
 
   [DllImport("DShowCS", EntryPoint="CSharp_CFiCamera_GetEncodingProfileName")]
-  public static extern int CFiCamera_GetEncodingProfileName(HandleRef jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] string jarg3, out uint jarg4);
+  public static extern int CFiCamera_GetEncodingProfileName(HandleRef jarg1, uint jarg2, [MarshalAs(UnmanagedType.LPWStr)] global::System.Text.StringBuilder jarg3, out uint jarg4);
 
   /// <summary>
   /// Raw mode is a single byte, so only values 0 through 255 can be sent.
