@@ -243,13 +243,11 @@ namespace Solmedor.net
             }
             catch
             {
-                // Only the exception path disposes the calculator. When the self-test returns
-                // false, the calculator is dropped undisposed and left to the finalizer of the
-                // register wrapper.
                 scalculator.Dispose();
                 return null;
             }
 
+            scalculator.Dispose();
             return null;
         }
 

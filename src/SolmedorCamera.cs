@@ -485,6 +485,7 @@ namespace Solmedor.net
 						// GDI+ cannot touch the image while it is held.
 						graphics.ReleaseHdc(dcHandle);
 					}
+					graphics.Dispose();
 
 					// done
 					return bmp;

@@ -266,6 +266,8 @@ namespace Solmedor.net
                         _Frame.SwapEndianness = _SwapEndianness;
                         _Frame.BitShiftCount = _BitShiftCount;
                     }
+                if (FAILED(hr))
+                    throw new SolmedorException("Could not set frame callback function.", hr);
             }
 
             if (_Camera.m_byCameraState != CFiCamera.CAMERA_STATE.RUNNING)
@@ -637,10 +639,11 @@ namespace Solmedor.net
 
         /// <summary>
         /// At most one property-page thread runs at a time. The field is cleared when the dialog
-        /// returns.
+        /// returns. A removed camera is refused here, on the caller's thread.
         /// </summary>
         internal override void DisplayProperties()
         {
+            CheckCamera();
             if (_PropertyPagesThread != null)
                 return;
 
@@ -651,15 +654,23 @@ namespace Solmedor.net
 
         /// <summary>
         /// The thread is needed because the pages are shown modally and would otherwise block the
-        /// caller. If CheckCamera throws, the field is never reset, so the pages cannot be opened
-        /// again.
+        /// caller.
         /// </summary>
         private void DisplayCameraPropertyPagesFunc()
         {
-            CheckCamera();
-            IntPtr dialog = IntPtr.Zero;
+            // An exception escaping this thread would end the process, so none is let out.
+            try
+            {
+                CheckCamera();
+                IntPtr dialog = IntPtr.Zero;
 
-            _Camera.DisplayPropertyPages(0, 0, 0, ref dialog, CreateFriendlyName());
+                _Camera.DisplayPropertyPages(0, 0, 0, ref dialog, CreateFriendlyName());
+            }
+            catch
+            {
+                // the camera left the bus or was disposed before the pages opened; no caller is
+                // left to tell
+            }
 
             _PropertyPagesThread = null;
         }

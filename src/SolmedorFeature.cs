@@ -161,7 +161,7 @@ namespace Solmedor.net
 			this._AbsOffset += 0xF0000000;
 
 			// The absolute range is only read here if absolute control is already on. Otherwise
-			// min, max and value stay at zero until Reload reads them.
+			// the Absolute setter or Reload reads it.
 			if (this._Register.WhiteBalance.AbsControl != 0)
 			{
 				if (!_Camera.ReadFloat(this._AbsOffset + 0, out this._AbsMin))
@@ -202,7 +202,7 @@ namespace Solmedor.net
 				case SolmedorFeatureUnit.Time:
 				{
 					// Scales the value up by 1000 until it reaches 1 or the suffix index reaches
-					// 3. For example, 0.0025 becomes 2.50ms, and 0 ends as 0.00ps after three
+					// 3. For example, 0.0025 becomes 2.50ms, and 0 ends as 0.00ns after three
 					// steps.
 					Byte type = 0;
 					while ((value < 1) && (type < 3))
@@ -210,7 +210,7 @@ namespace Solmedor.net
 						value *= 1000;
 						++type;
 					}
-					String[] typeStrings = new String[] { "sec", "ms", "us", "ps" };
+					String[] typeStrings = new String[] { "sec", "ms", "us", "ns" };
 					return String.Format("{0:F2}{1}", value, typeStrings[type]);
 				}
 				case SolmedorFeatureUnit.Decibel:
@@ -249,7 +249,7 @@ namespace Solmedor.net
 					break;
 				case SolmedorFeatureUnit.Time:
 				{
-					String[] typeStrings = new String[] { "sec", "ms", "us", "ps" };
+					String[] typeStrings = new String[] { "sec", "ms", "us", "ns" };
 
 					// Divides by 1000 for each suffix passed before the matching one. For example,
 					// "2.50ms" becomes 0.0025 seconds. A value with no known suffix is divided
@@ -375,6 +375,9 @@ namespace Solmedor.net
 					this._Register.Brightness.AbsControl = oldValue;
 					throw;
 				}
+				// Turning absolute control on reads the absolute range and value.
+				if (value)
+					this.Reload();
 			}
 		}
 
@@ -616,10 +619,9 @@ namespace Solmedor.net
 		{
 			this.CheckSupported();
 			UInt32 quad;
-			// A failed read of the control register is ignored and the old cached copy is kept.
-			// Failures reading the absolute registers do throw.
-			if (this._Camera.ReadQuad(this._Offset, out quad))
-				this._Register.AsULONG = quad;
+			if (!this._Camera.ReadQuad(this._Offset, out quad))
+				throw new SolmedorException("Could not read the camera feature register.");
+			this._Register.AsULONG = quad;
 
 			if (!this.HasAbsolute)
 				return;
@@ -711,13 +713,15 @@ namespace Solmedor.net
 
 		internal void SerializeFromXML(XmlReader reader)
 		{
-			// The order matters: Enabled comes first because the other setters need the feature
-			// on, and Absolute comes before SoftAbsolute because the two cannot both be set.
+			// The order matters: the feature is switched on first because the other setters need
+			// it on, and switched off at the end when it was saved off. Absolute comes before
+			// SoftAbsolute because the two cannot both be set.
+			String enabled = null;
 			if (this.HasOnOff)
 			{
-				String enabled = reader.GetAttribute("Enabled");
+				enabled = reader.GetAttribute("Enabled");
 				if (!String.IsNullOrEmpty(enabled))
-					this.Enabled = Boolean.Parse(enabled);
+					this.Enabled = true;
 			}
 			if (this.HasAbsolute)
 			{
@@ -745,6 +749,8 @@ namespace Solmedor.net
 				if (!String.IsNullOrEmpty(value))
 				this.ValueString = value;
 			}
+			if (!String.IsNullOrEmpty(enabled) && !Boolean.Parse(enabled))
+				this.Enabled = false;
 		}
 
 		internal void SerializeToXML(XmlWriter writer)

@@ -20,10 +20,10 @@ namespace Solmedor.net
                 return;
 
             //  Determine logo rect.
-            var clipRect = pe.ClipRectangle;
+            var clipRect = ClientRectangle;
             var clipSize = clipRect.Size;
             // DrawRectangle covers width+1 by height+1 pixels, so shrinking by one keeps the frame
-            // inside the clip.
+            // inside the control.
             clipSize.Width -= 1;
             clipSize.Height -= 1;
             clipRect.Size = clipSize;
@@ -59,9 +59,11 @@ namespace Solmedor.net
             g.CompositingQuality = CompositingQuality.HighQuality;
             g.DrawImage(logo, left, top, w, h);
 
-            var p = new Pen(Color.Gray);
-            p.DashStyle = DashStyle.Dash;
-            g.DrawRectangle(p, clipRect);
+            using (var p = new Pen(Color.Gray))
+            {
+                p.DashStyle = DashStyle.Dash;
+                g.DrawRectangle(p, clipRect);
+            }
 
         }
     }

@@ -223,9 +223,9 @@ public class SolmedorTrigger : IDisposable
 	public void Dispose()
 	{
 		// Both register wrappers become null, so this object must not be used after Dispose.
-		_TriggerInqReg.Dispose();
+		_TriggerInqReg?.Dispose();
 		_TriggerInqReg = null;
-		_TriggerReg.Dispose();
+		_TriggerReg?.Dispose();
 		_TriggerReg = null;
 	}
 }

@@ -151,7 +151,6 @@ namespace Solmedor.net.Tests
             SolmedorFeature gamma = camera.Gamma;
             gamma.Enabled = true;
             gamma.Absolute = true;
-            gamma.Reload();
             gamma.AbsoluteValue = 0.75f;
             Assert.Equal(0.75f, camera.Gamma.AbsoluteValue, 3);
 
@@ -272,13 +271,19 @@ namespace Solmedor.net.Tests
 
             camera.Saturation.Value = 77;
             camera.Shutter.AutoMode = true;
+            camera.AutoExposure.Value = 100;
+            camera.AutoExposure.Enabled = false;
             camera.SaveToXML(path, true);
             camera.Saturation.Value = 5;
             camera.Shutter.AutoMode = false;
+            camera.AutoExposure.Enabled = true;
+            camera.AutoExposure.Value = 5;
             camera.LoadFromXML(path);
 
             Assert.Equal(77u, camera.Saturation.Value);
             Assert.True(camera.Shutter.AutoMode);
+            Assert.False(camera.AutoExposure.Enabled);
+            Assert.Equal(100u, camera.AutoExposure.Value);
             Assert.Contains("<WhiteBalanceUB ", File.ReadAllText(path + ".xml"));
         }
 

@@ -140,6 +140,7 @@ namespace Solmedor.net.Tests
             RemoveFromBus(camera);
 
             Assert.Throws<SolmedorException>(() => camera.Run());
+            Assert.Throws<SolmedorException>(() => camera.DisplayProperties());
         }
     }
 }
