@@ -243,8 +243,7 @@ namespace Solmedor.net
             }
             catch
             {
-                scalculator.Dispose();
-                return null;
+                // a self-test that throws is treated like one that returns false
             }
 
             scalculator.Dispose();
