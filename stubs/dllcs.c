@@ -1,7 +1,7 @@
 /*
  * STAND-IN, NOT THE REAL DRIVER. Stand-in for "DLLCS", the direct 1394 driver layer of
- * Solmedor.net, built as libDLLCS.so: the SWIG-style entry points (CSharp_...) that the library's
- * jobs reach, over the simulated cameras of sim.c. There is no 1394 hardware and no driver.
+ * Solmedor.net, built as libDLLCS.so: the SWIG-style entry points (CSharp_...) that the library
+ * calls, over the simulated cameras of sim.c. There is no 1394 hardware and no driver.
  *
  * Handles (camera, isochronous receive engine, display) are small structs whose Unused field
  * holds a nonzero id that names a slot here. FiStartCamera writes the stream format, ISO channel

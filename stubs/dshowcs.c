@@ -1,6 +1,6 @@
 /*
  * STAND-IN, NOT THE REAL DRIVER. Stand-in for "DShowCS", the DirectShow layer of Solmedor.net,
- * built as libDShowCS.so: the SWIG-style entry points (CSharp_...) that the library's jobs reach,
+ * built as libDShowCS.so: the SWIG-style entry points (CSharp_...) that the library calls,
  * over the simulated cameras of sim.c. It simulates a CFiCamera: a thread sends the camera's
  * computed frames at about its frame rate (kept within 5..60 fps) to the frame callback, converted
  * to the callback's pixel format, and the camera leaving the bus is reported to the removal

@@ -9,7 +9,7 @@ using Xunit;
 namespace Solmedor.net.Tests
 {
     /// <summary>
-    /// One test a job, on each backend that has code for it.
+    /// One test per camera operation, on each backend that has code for it.
     /// </summary>
     public class CameraJobTests : CameraTestBase
     {

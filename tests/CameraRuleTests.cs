@@ -5,7 +5,7 @@ using Xunit;
 namespace Solmedor.net.Tests
 {
     /// <summary>
-    /// The rules and error paths that the camera jobs rest on.
+    /// The rules and error paths that the camera operations rest on.
     /// </summary>
     public class CameraRuleTests : CameraTestBase
     {
