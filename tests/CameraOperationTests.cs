@@ -11,7 +11,7 @@ namespace Solmedor.net.Tests
     /// <summary>
     /// One test per camera operation, on each backend that has code for it.
     /// </summary>
-    public class CameraJobTests : CameraTestBase
+    public class CameraOperationTests : CameraTestBase
     {
         [Theory]
         [InlineData(SolmedorBackend.DirectShow)]
