@@ -31,11 +31,11 @@ public class SolmedorTrigger : IDisposable
 	{
 		// The trigger register sits at offset 0x830 from the command register base. Save writes to
 		// the same address.
-		uint triggerReg = _Camera.GetCommandRegBase() + 0x830;
-		uint teRaw;
-		if (!_Camera.ReadQuad(triggerReg, out teRaw))
+		uint triggerReg = _Camera.GetCommandRegBase() + (uint)SolmedorRegisterOffset.Trigger;
+		uint triggerRaw;
+		if (!_Camera.ReadQuad(triggerReg, out triggerRaw))
 			throw new SolmedorException("Could not read the trigger register.");
-		_TriggerReg.AsULONG = teRaw;
+		_TriggerReg.AsULONG = triggerRaw;
 		_Trigger = _TriggerReg.Trigger;
 	}
 	
@@ -47,7 +47,7 @@ public class SolmedorTrigger : IDisposable
 		// Pushes every cached field back into the raw word before the whole quadlet is written.
 		_TriggerReg.Trigger = _Trigger;
 		
-		uint triggerReg = _Camera.GetCommandRegBase() + 0x830;
+		uint triggerReg = _Camera.GetCommandRegBase() + (uint)SolmedorRegisterOffset.Trigger;
 		if (!_Camera.WriteQuad(triggerReg, _TriggerReg.AsULONG))
 			throw new SolmedorException("Could not write the trigger register.");
 	}
@@ -158,29 +158,29 @@ public class SolmedorTrigger : IDisposable
 		if (Source != SolmedorTriggerSource.Source_SW)
 			throw new InvalidOperationException("The camera trigger source is not the software trigger.");
 			
-		uint triggerReg = _Camera.GetCommandRegBase() + (uint)SolmedorRegisterOffset.SoftwareTrigger;
-		uint srRaw;
-		if (!_Camera.ReadQuad(triggerReg, out srRaw))
+		uint softwareTriggerReg = _Camera.GetCommandRegBase() + (uint)SolmedorRegisterOffset.SoftwareTrigger;
+		uint softwareTriggerRaw;
+		if (!_Camera.ReadQuad(softwareTriggerReg, out softwareTriggerRaw))
 			throw new SolmedorException("Could not read the software trigger register.");
 
-		bool shouldAlwaysWriteOff = Mode == SolmedorTriggerMode.Mode_0 ||
+		bool skipIfAlreadySet = Mode == SolmedorTriggerMode.Mode_0 ||
 									Mode == SolmedorTriggerMode.Mode_2 ||
 									Mode == SolmedorTriggerMode.Mode_4;
 			
 		// When the register is nonzero and the mode is 0, 2 or 4, nothing is written. In other
 		// modes the register is cleared before it is set again.
-		if (srRaw != 0)
+		if (softwareTriggerRaw != 0)
 		{
-			if (shouldAlwaysWriteOff)
+			if (skipIfAlreadySet)
 				return;
 				
 			// Write "off"
-			if (!_Camera.WriteQuad(triggerReg, 0))
+			if (!_Camera.WriteQuad(softwareTriggerReg, 0))
 				throw new SolmedorException("Could not write the software trigger register.");
 		}
 			
 		// Write "on"
-		if (!_Camera.WriteQuad(triggerReg, 0x80000000))
+		if (!_Camera.WriteQuad(softwareTriggerReg, 0x80000000))
 			throw new SolmedorException("Could not write the software trigger register.");
 	}
 	
