@@ -104,9 +104,9 @@ public class SolmedorStreamFormat
 	}
 	
 	/// <summary>
-	/// Resolution values 7 and above are treated as user-defined formats.
+	/// Resolution values from MinF7Res up are treated as user-defined formats.
 	/// </summary>
-	public bool IsUserDefined { get { return (int)_Resolution >= 7; } }
+	public bool IsUserDefined { get { return _Resolution >= SolmedorResolution.MinF7Res; } }
 	public ushort Width { get { return IsUserDefined ? UserDefined.Width : Fixed.GetWidth(); } }
 	public ushort Height { get { return IsUserDefined ? UserDefined.Height : Fixed.GetHeight(); } }
 	public override string ToString()
@@ -123,11 +123,11 @@ public class SolmedorStreamFormat
 	{
 		get
 		{
-			SolmedorPixelFormat pf;
-			SolmedorResolution re;
+			SolmedorPixelFormat currentPixelFormat;
+			SolmedorResolution currentResolution;
 			// Queries the camera on every read, so the result reflects the live setting.
-			_Camera.GetCurrent(out pf, out re);
-			return pf == PixelFormat && re == Resolution;
+			_Camera.GetCurrent(out currentPixelFormat, out currentResolution);
+			return currentPixelFormat == PixelFormat && currentResolution == Resolution;
 		}
 	}
 	
@@ -157,13 +157,12 @@ public class SolmedorStreamFormat
 	{
 		get
 		{
-			uint idf = 0;
 			// Resolution goes in the high 16 bits and pixel format in the low 16. Resolution 2
 			// with format 5 gives 0x00020005. A format above 0xFFFF would spill into the
 			// resolution bits.
-			idf = ((uint)Resolution) << 16;
-			idf |= ((uint)PixelFormat);
-			return idf;
+			uint identifier = ((uint)Resolution) << 16;
+			identifier |= ((uint)PixelFormat);
+			return identifier;
 		}
 	}
 }
@@ -240,9 +239,9 @@ public class SolmedorFixedStreamFormat
 	
 	private SolmedorFrameRate ParseFrameRateString(string frameRate)
 	{
-		// Case-insensitive match over frame-rate values from fps1_875 up to value 7. Unknown text
+		// Case-insensitive match over frame-rate values from fps1_875 up to fps240. Unknown text
 		// yields None, which the FrameRate setter then checks for support.
-		for (SolmedorFrameRate fps = SolmedorFrameRate.fps1_875; (int)fps <= 7; ++fps)
+		for (SolmedorFrameRate fps = SolmedorFrameRate.fps1_875; fps <= SolmedorFrameRate.fps240; ++fps)
 			if (string.Compare(DShowCS.FiFpsStringW((SolmeDor_FPS)fps), frameRate, true) == 0)
 			  return fps;
 		return SolmedorFrameRate.None;
@@ -300,12 +299,12 @@ public class SolmedorUserDefinedStreamFormat
 
 		public static implicit operator RECT (Rectangle rect)
 		{
-			RECT rectd = new RECT();
-			rectd.left = rect.Left;
-			rectd.right = rect.Right;
-			rectd.top = rect.Top;
-			rectd.bottom = rect.Bottom;
-			return rectd;
+			RECT myRect = new RECT();
+			myRect.left = rect.Left;
+			myRect.right = rect.Right;
+			myRect.top = rect.Top;
+			myRect.bottom = rect.Bottom;
+			return myRect;
 		}
 	}
 	
