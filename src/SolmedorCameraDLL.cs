@@ -182,9 +182,9 @@ namespace Solmedor.net
                         // format 1 is bit 6 and format 2 is bit 5; for example, Format_2 gives 1
                         // << 5 = 0x20. The same MSB-first layout is used for modes and frame rates
                         // below.
-                        uint currBitNr = ((UInt32)1 << (7 - (int)(videoFormat)));
+                        uint bitMask = ((UInt32)1 << (7 - (int)(videoFormat)));
                         //Check if this video format is supported
-                        if ((supportedFormats.uFormat & currBitNr) != 0)
+                        if ((supportedFormats.uFormat & bitMask) != 0)
                         {
                             SolmeDor_CAMERA_SUPPORTED_MODE supportedModes = DLLCS.SolmeDor_CAMERA_SUPPORTED_MODE_ARRAY_getitem(
                                 supportedFormats.SupportedMode, (int)videoFormat);
@@ -193,8 +193,8 @@ namespace Solmedor.net
                                     videoMode <= SolmeDor_VIDEO_MODE.Mode_7; videoMode++)
                             {
                                 //Check if this video mode is supported
-                                currBitNr = ((UInt32)1 << (7 - (int)(videoMode)));
-                                if ((supportedModes.uMode & currBitNr) != 0)
+                                bitMask = ((UInt32)1 << (7 - (int)(videoMode)));
+                                if ((supportedModes.uMode & bitMask) != 0)
                                 {
                                     // getitem returns a copy of the entry, so changes to modeInfo
                                     // and fpsInfo only reach the native arrays through the setitem
@@ -205,8 +205,8 @@ namespace Solmedor.net
                                     for (SolmeDor_FPS fps = SolmeDor_FPS.fps_1_875; fps <= SolmeDor_FPS.fps_240; fps++)
                                     {
                                         //Check if this fps value for this video mode is supported
-                                        currBitNr = ((UInt32)1 << (7 - (int)(fps)));
-                                        if ((fpsFlags & currBitNr) != 0)
+                                        bitMask = ((UInt32)1 << (7 - (int)(fps)));
+                                        if ((fpsFlags & bitMask) != 0)
                                         {
                                             SolmeDor_FPS_INFO fpsInfo = DLLCS.SolmeDor_FPS_INFO_ARRAY_getitem(modeInfo.FpsInfo, (int)fps);
                                             fpsInfo.bSupported = 1;
@@ -230,7 +230,7 @@ namespace Solmedor.net
                     // Slot 7 of the supported-mode array holds the format 7 modes. Only formats 0
                     // to 2 are stored in _VideoFormats, so format 7 is handled separately below.
                     SolmeDor_CAMERA_SUPPORTED_MODE mode = DLLCS.SolmeDor_CAMERA_SUPPORTED_MODE_ARRAY_getitem(
-                        supportedFormats.SupportedMode, 7);
+                        supportedFormats.SupportedMode, (int)SolmeDor_VIDEO_FORMAT.Format_7);
                     Byte FormatSevenVideoModes = mode.uMode;
 
                     // The native buffer is freed here, but supportedFormats was created over it
@@ -257,9 +257,9 @@ namespace Solmedor.net
                             uint quad;
                             for (SolmeDor_VIDEO_MODE videoMode = SolmeDor_VIDEO_MODE.Mode_0; videoMode <= SolmeDor_VIDEO_MODE.Mode_7; videoMode++)
                             {
-                                UInt32 currBitNr = ((UInt32)1 << (7 - (int)(videoMode)));
+                                UInt32 bitMask = ((UInt32)1 << (7 - (int)(videoMode)));
                                 //Check if this video mode is supported
-                                if ((FormatSevenVideoModes & currBitNr) != 0)
+                                if ((FormatSevenVideoModes & bitMask) != 0)
                                 {
                                     // Only the offsets of supported modes get
                                     // CAMERA_REGISTER_SPACE ORed in. The offsets of unsupported
@@ -276,7 +276,7 @@ namespace Solmedor.net
                             }//for (SolmeDor_VIDEO_MODE videoMode...end
                         }//if (status=).end
                     }//if (FormatSevenVideoModes > 0).end
-                }//using (SolmeDor_CAMERA_SUPPORTED_FORMAT data)
+                }//using (SolmeDor_CAMERA_SUPPORTED_FORMAT supportedFormats)
 
                 //Fill in some initial values
                 RawConversion = SolmedorRawConversion.BilinearInterpolation;
@@ -751,7 +751,7 @@ namespace Solmedor.net
         {
             // Formats 0 to 2 take their size from the constructor's mode table. Format 7 takes it
             // from its own startup info, and any other format reports 0.
-            if ((int)(_CameraStartupInfo.VideoFormat) <= 2)
+            if (_CameraStartupInfo.VideoFormat <= SolmeDor_VIDEO_FORMAT.Format_2)
             {
                 return (UInt16)DLLCS.SolmeDor_VIDEO_MODE_INFO_ARRAY_getitem(
                       _VideoFormats[(int)_CameraStartupInfo.VideoFormat].Mode,
@@ -772,7 +772,7 @@ namespace Solmedor.net
         /// </summary>
         internal override UInt16 GetHeight()
         {
-            if ((int)(_CameraStartupInfo.VideoFormat) <= 2)
+            if (_CameraStartupInfo.VideoFormat <= SolmeDor_VIDEO_FORMAT.Format_2)
             {
                 return (UInt16)DLLCS.SolmeDor_VIDEO_MODE_INFO_ARRAY_getitem(
                       _VideoFormats[(int)_CameraStartupInfo.VideoFormat].Mode,
@@ -915,9 +915,9 @@ namespace Solmedor.net
             }
 
             // Fixed resolutions come before MinF7Res in the enum. From MinF7Res upward, each value
-            // maps to format 7 mode (value - 7) and is checked against that mode's pixel-format
-            // mask.
-            if ((int)resolution < (int)SolmedorResolution.MinF7Res)
+            // maps to format 7 mode (value - MinF7Res) and is checked against that mode's
+            // pixel-format mask.
+            if (resolution < SolmedorResolution.MinF7Res)
             {
                 SolmeDor_VIDEO_FORMAT videoFormat = SolmeDor_VIDEO_FORMAT.Format_0;
                 SolmeDor_VIDEO_MODE videoMode = SolmeDor_VIDEO_MODE.Mode_0;
@@ -935,7 +935,7 @@ namespace Solmedor.net
             {
                 // The pixel format bit is tested MSB first; for example, pixel format 0 tests bit
                 // 31 (0x80000000).
-                return ((_F7SupportedPixelFormats[(int)resolution - 7] &
+                return ((_F7SupportedPixelFormats[(int)resolution - (int)SolmedorResolution.MinF7Res] &
                     (1 << (31 - (int)pixelFormat))) != 0);
             }
         }//IsResolutionSupported.end
@@ -1084,7 +1084,7 @@ namespace Solmedor.net
         /// <param name="resolution">THe current resolution</param>
         internal override void GetCurrent(out SolmedorPixelFormat pixelFormat, out SolmedorResolution resolution)
         {
-            if ((int)(_CameraStartupInfo.VideoFormat) <= 2)
+            if (_CameraStartupInfo.VideoFormat <= SolmeDor_VIDEO_FORMAT.Format_2)
             {
                 SolmeDor_VIDEO_MODE_INFO modeInfo = DLLCS.SolmeDor_VIDEO_MODE_INFO_ARRAY_getitem(_VideoFormats[(int)_CameraStartupInfo.VideoFormat].Mode, (int)_CameraStartupInfo.VideoMode);
                 pixelFormat = (SolmedorPixelFormat)modeInfo.PixelFormat;
@@ -1094,7 +1094,7 @@ namespace Solmedor.net
             {
                 pixelFormat = (SolmedorPixelFormat)_CameraStartupInfo.pFiFormat7StartupInfo.PixelFormat;
                 // Format 7 modes map back onto the resolution enum in sequence from MinF7Res,
-                // which is the reverse of the resolution - 7 mapping used elsewhere.
+                // which is the reverse of the resolution - MinF7Res mapping used elsewhere.
                 resolution = (SolmedorResolution)((int)(_CameraStartupInfo.VideoMode) + (int)(SolmedorResolution.MinF7Res));
             }
             else
@@ -1164,7 +1164,7 @@ namespace Solmedor.net
                     tempStartupInfo.VideoFormat = SolmeDor_VIDEO_FORMAT.Format_7;
                     // Maps the format 7 resolution back to its mode number; for example,
                     // resolution value 8 gives mode 1.
-                    tempStartupInfo.VideoMode = (SolmeDor_VIDEO_MODE)streamFormat.Resolution - 7;
+                    tempStartupInfo.VideoMode = (SolmeDor_VIDEO_MODE)(streamFormat.Resolution - SolmedorResolution.MinF7Res);
 
                     tempStartupInfo.pFiFormat7StartupInfo = tempF7StartupInfo;
 
@@ -1185,7 +1185,7 @@ namespace Solmedor.net
 
                     _CameraStartupInfo.pFiFormat7StartupInfo = f7OriginalInfo;
                 }//using (SolmeDor_CAMERA_STARTUP_INFO tempStartupInfo).end
-            }//using (SolmeDor_CAMERA_FORMAT_7_STARTUP_INFO tempStartupInfo).end
+            }//using (SolmeDor_CAMERA_FORMAT_7_STARTUP_INFO tempF7StartupInfo).end
         }
 
         /// <summary>
@@ -1269,7 +1269,7 @@ namespace Solmedor.net
             if (!WriteQuad(offsetTmp, quad))
             {
                 throw new SolmedorException(String.Format("Could not write register at offset 0x{0:X} to camera.",
-                    offsetTmp, offset.ToString()));
+                    offsetTmp));
             }
         }
 
@@ -1279,7 +1279,7 @@ namespace Solmedor.net
             if (!ReadQuad(offsetTmp, out quad))
             {
                 throw new SolmedorException(String.Format("Could not read register at offset 0x{0:X} from camera.",
-                    offsetTmp, offset.ToString()));
+                    offsetTmp));
             }
         }
 
@@ -1338,7 +1338,7 @@ namespace Solmedor.net
                     }//end if.
 
                     Thread.Sleep(30);//See 1394 specification
-                }//end if.
+                }//for.end
             }//using (CAM_REGISTER csr)
         }//SetAndWait.end
 
@@ -1349,12 +1349,10 @@ namespace Solmedor.net
         internal override void InitFromCamera(SolmedorUserDefinedStreamFormat streamFormat)
         {
             //Store fields from _CameraStartupInfo and fill in some fields
-            streamFormat.F7Offset = _F7Offsets[(int)streamFormat.Resolution - 7];
+            streamFormat.F7Offset = _F7Offsets[(int)streamFormat.Resolution - (int)SolmedorResolution.MinF7Res];
             SolmeDor_CAMERA_FORMAT_7_STARTUP_INFO tempF7StartupInfo = new SolmeDor_CAMERA_FORMAT_7_STARTUP_INFO();
             tempF7StartupInfo.Tag = (UInt32)DLLCS.SolmeDor_CAMERA_FORMAT_7_STARTUP_INFO_TAG;
             tempF7StartupInfo.PixelFormat = (SolmeDor_PIXEL_FORMAT)streamFormat.PixelFormat;
-
-            UInt32 offsetTmp = streamFormat.F7Offset | (UInt32)SolmedorF7RegisterOffset.ValueSetting;
 
             uint quad;
             // The presence bit decides whether SetAndWait uses the handshake or just a fixed
@@ -1377,7 +1375,7 @@ namespace Solmedor.net
             SetAndWait(streamFormat);
 
             //Store new fields
-            offsetTmp = streamFormat.F7Offset;
+            UInt32 offsetTmp = streamFormat.F7Offset;
             // These reads are not required to succeed. A failed read leaves the previous or
             // default value in streamFormat.
             if (ReadQuad(offsetTmp, out quad))
@@ -1463,9 +1461,9 @@ namespace Solmedor.net
             streamFormat._Rect.Left = tempF7StartupInfo.ushLeftImagePosition;
             // Right and bottom are exclusive edges; for example, left 16 with width 640 gives
             // right 656.
-            streamFormat._Rect.Right = (ushort)((UInt32)tempF7StartupInfo.ushImageWidth + (UInt32)streamFormat._Rect.Left);
+            streamFormat._Rect.Right = (ushort)(tempF7StartupInfo.ushImageWidth + streamFormat._Rect.Left);
             streamFormat._Rect.Top = tempF7StartupInfo.ushTopImagePosition;
-            streamFormat._Rect.Bottom = (ushort)((UInt32)tempF7StartupInfo.ushImageHeight + (UInt32)streamFormat._Rect.Top);
+            streamFormat._Rect.Bottom = (ushort)(tempF7StartupInfo.ushImageHeight + streamFormat._Rect.Top);
             streamFormat._PacketSize = tempF7StartupInfo.ushPacketSize;
             streamFormat._F7InitialValues = tempF7StartupInfo;
 
@@ -1679,10 +1677,10 @@ namespace Solmedor.net
         }
 
         /// <summary>
-        /// When exception is false, close failures are swallowed. The handle is then not disposed
+        /// When rethrow is false, close failures are swallowed. The handle is then not disposed
         /// and stays set, because the throw skips the dispose.
         /// </summary>
-        private void CleanUpDisplay(bool exception)
+        private void CleanUpDisplay(bool rethrow)
         {
             try
             {
@@ -1703,14 +1701,14 @@ namespace Solmedor.net
             }
             catch
             {
-                if (exception)
+                if (rethrow)
                 {
                     throw;
                 }
             }
         }
 
-        private void CleanUpIsochEngine(bool exception)
+        private void CleanUpIsochEngine(bool rethrow)
         {
             try
             {
@@ -1745,7 +1743,7 @@ namespace Solmedor.net
             }
             catch
             {
-                if (exception)
+                if (rethrow)
                 {
                     throw;
                 }
