@@ -547,12 +547,12 @@ namespace Solmedor.net
             // or returns None.
             _Camera.GetCurrentFrameRate(out frameRate);
 
-            SolmedorFrameRate tmpFrameRate = GetValidFrameRate( streamFormat, (SolmedorFrameRate)frameRate);
+            SolmedorFrameRate validFrameRate = GetValidFrameRate( streamFormat, (SolmedorFrameRate)frameRate);
 
-            if (tmpFrameRate == SolmedorFrameRate.None)
+            if (validFrameRate == SolmedorFrameRate.None)
                 throw new SolmedorException("Could not initialize stream format.");
 
-            streamFormat.FrameRate = tmpFrameRate;
+            streamFormat.FrameRate = validFrameRate;
             streamFormat.SetRawMode( (SolmedorRawMode) _Camera.GetRawMode());
         }
 
@@ -572,11 +572,11 @@ namespace Solmedor.net
             streamFormat._Rect = (SolmedorUserDefinedStreamFormat.Rectangle)rect;
             streamFormat._PacketSize = (UInt16)_Camera.GetCurrentPacketSize((SolmeDor_PIXEL_FORMAT)streamFormat.PixelFormat,
                                                                             (SolmeDor_RES)streamFormat.Resolution,
-                                                                            (RECT)rect);
+                                                                            rect);
 
             Fi_PACKET_INFO pktInfo = _Camera.GetCustomPacketInfo((SolmeDor_PIXEL_FORMAT)streamFormat.PixelFormat,
                                                                  (SolmeDor_RES)streamFormat.Resolution,
-                                                                 (RECT)rect);
+                                                                 rect);
 
             streamFormat._MaxPacketSize = (UInt16)pktInfo.MaxPacketBytes;
             streamFormat._UnitPacketSize = (UInt16)pktInfo.UnitPacketBytes;

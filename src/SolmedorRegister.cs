@@ -58,7 +58,7 @@ namespace Solmedor.net
 			// C# reduces to 1<<0 and so yields a zero mask.
 			if(toIndex-fromIndex==31)
 			{
-				return((uint) _Quad);
+				return(_Quad);
 			}
 			uint field = _Quad;
 			// Example: GetField(4,7) on 0x12345678 shifts right by 24 to 0x12, then masks with
@@ -92,7 +92,7 @@ namespace Solmedor.net
 			// The value's most significant bit lands at fromIndex.
 			for(byte i=0; i<width; i++)
 			{
-				SetBit((byte)(i+fromIndex), ((value&((Int32)0x1<<(width-i-1))))==0?false:true);
+				SetBit((byte)(i+fromIndex), ((value&(0x1<<(width-i-1))))==0?false:true);
 			}
 		}
 		
