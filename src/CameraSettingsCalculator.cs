@@ -22,8 +22,8 @@ namespace Solmedor.net
         /// <summary>
         /// Microseconds to seconds. For example, 33300 becomes 0.0333.
         /// </summary>
-        private float us2s(float p) { return p / 1000000; }
-        private float s2us(float p) { return p * 1000000; }
+        private float us2s(float microseconds) { return microseconds / 1000000; }
+        private float s2us(float seconds) { return seconds * 1000000; }
 
         #endregion
 
@@ -82,8 +82,8 @@ namespace Solmedor.net
             if (calcID != EXPOSURE_CALCULATOR && calcID != SHUTTER_CALCULATOR && calcID != GAIN_CALCULATOR)
                 return null;
 
-            String[] knowVendors = { "WELRAVIA", "IREZ", "ORANGEMICRO", "SONY", "AVT", "BASLER" };
-            List<String> listOfVendors = new List<String>(knowVendors);
+            String[] knownVendors = { "WELRAVIA", "IREZ", "ORANGEMICRO", "SONY", "AVT", "BASLER" };
+            List<String> listOfVendors = new List<String>(knownVendors);
             // Both sides are upper-cased, so vendor matching ignores case but must otherwise be
             // exact, with no substring or prefix matching.
             String vendorName = camera.GetVendor().ToUpper();
@@ -198,7 +198,6 @@ namespace Solmedor.net
             
             String modelName = camera.GetModel().ToUpper();
 
-            byte internalVendorCode = 0;
             // Find returns the first entry whose upper-cased description equals the model. If the
             // same model is ever added with a different code, list order decides which code wins.
             SupportedModel supportedModel = supportedModels.Find(delegate(SupportedModel m) { return (m.Description.ToUpper() == modelName); });
@@ -206,23 +205,23 @@ namespace Solmedor.net
             if (supportedModel == null)
                 return null;
 
-            internalVendorCode = supportedModel.Code;
+            byte modelCode = supportedModel.Code;
 
-            CameraSettingsCalculator scalculator = new CameraSettingsCalculator(calcID, internalVendorCode);
+            CameraSettingsCalculator calculator = new CameraSettingsCalculator(calcID, modelCode);
             // Starts at zero so that a failed or skipped read leaves Presence at 0. The AVT
             // shutter conversion then returns false rather than using stale bits.
-            scalculator._TimeBaseReg.AsULONG = 0;
-            UInt32 u;
+            calculator._TimeBaseReg.AsULONG = 0;
+            UInt32 timeBase;
 
             // read timebase register
-            if (internalVendorCode == AVT)
+            if (modelCode == AVT)
             {
                 // A read failure or exception is ignored here. The self-test below then fails for
                 // AVT shutter, because Presence stays 0.
                 try
                 {
-                    if (camera.ReadQuad(TIMEBASE_REG_OFFSET, out u))
-                        scalculator._TimeBaseReg.AsULONG = u;
+                    if (camera.ReadQuad(TIMEBASE_REG_OFFSET, out timeBase))
+                        calculator._TimeBaseReg.AsULONG = timeBase;
                 }
                 catch
                 {
@@ -238,15 +237,15 @@ namespace Solmedor.net
             try
             {
                 // test is camera is working and calculation are correct
-                if (scalculator.RelativeToAbsolute(0, out absolute))
-                    return scalculator;
+                if (calculator.RelativeToAbsolute(0, out absolute))
+                    return calculator;
             }
             catch
             {
                 // a self-test that throws is treated like one that returns false
             }
 
-            scalculator.Dispose();
+            calculator.Dispose();
             return null;
         }
 
@@ -305,7 +304,7 @@ namespace Solmedor.net
                     if (relative < 2048 && relative >= 1952)
                         absolute = (2048 - relative) * 1000000 / 30;
                     else if (2048 == (int)relative)
-                        absolute = (float)33300.035;
+                        absolute = 33300.035f;
                     else if (relative < 2572 && relative > 2048)
                         absolute = ((425 + (2573 - relative) * 780) * 1000) / 12288f;
                     else if (2572 == (int)relative)
@@ -378,10 +377,10 @@ namespace Solmedor.net
                     // The TimeBaseID selects a multiplier in microseconds per raw step. An ID
                     // above 9 throws IndexOutOfRangeException, which Create catches and turns into
                     // null.
-                    uint[] val = new uint[]{ 1, 2, 5, 10, 20, 50, 100, 200, 500, 1000 };
+                    uint[] timeBaseMultipliers = new uint[]{ 1, 2, 5, 10, 20, 50, 100, 200, 500, 1000 };
                     // A fixed 24 us offset is added. For example, with a multiplier of 20, raw 100
                     // gives 2024 us.
-                    absolute = us2s(relative * ((float)val[_TimeBaseReg.AVTTimeBase.TimeBaseID]) + 24);
+                    absolute = us2s(relative * timeBaseMultipliers[_TimeBaseReg.AVTTimeBase.TimeBaseID] + 24);
                     break;
                 case WELRAVIA_INDUSTRIAL:
                     // Segments grow in 10x steps, with each segment continuing from where the
@@ -484,7 +483,7 @@ namespace Solmedor.net
                 case GAIN_CALCULATOR:
                     return GainAbsoluteToRelative(absolute, ref relative);
                 default:
-                    return false; ;
+                    return false;
             }
         }
 

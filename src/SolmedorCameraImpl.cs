@@ -14,7 +14,7 @@ namespace Solmedor.net
         /// Low 32 bits of the address of the camera's initial register space; quadlet offsets
         /// that the camera reports are relative to it.
         /// </summary>
-        protected const uint CAMERA_REGISTER_SPACE = 0xF0000000;
+        internal const uint CAMERA_REGISTER_SPACE = 0xF0000000;
 
         internal SolmedorGUID _Guid;
         internal SolmedorPreviewControl _PreviewControl;
@@ -153,7 +153,7 @@ namespace Solmedor.net
         /// <summary>
         /// The maker's own cameras, whose AutoExposure feature is not offered.
         /// </summary>
-        internal bool IsSpecialUnibrainCamera()
+        internal bool IsSpecialWelraviaCamera()
         {
             return GetVendor().ToUpper() == "WELRAVIA";
         }

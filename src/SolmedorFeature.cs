@@ -134,7 +134,7 @@ namespace Solmedor.net
 
 			// This camera model's AutoExposure is hidden by clearing presence, which makes the
 			// constructor stop early below.
-			if (_Camera.IsSpecialUnibrainCamera() && (name == "AutoExposure"))
+			if (_Camera.IsSpecialWelraviaCamera() && (name == "AutoExposure"))
 				_Feature.PresenceInq = 0;
 
 			// An unsupported feature has no control register, calculator or absolute data. Every
@@ -153,12 +153,12 @@ namespace Solmedor.net
 				return;
 
 			// The camera gives the absolute block as a quadlet offset. Multiplying by 4 turns it
-			// into bytes, and 0xF0000000 is added to make the address the reads use. For example,
-			// 0x100 becomes 0xF0000400.
+			// into bytes, and CAMERA_REGISTER_SPACE is added to make the address the reads use. For
+			// example, 0x100 becomes 0xF0000400.
 			if (!_Camera.ReadQuad(cmdRegBase + (UInt32)absOffset, out this._AbsOffset))
 				throw new SolmedorException("Could not read the camera feature absolute values register.");
 			this._AbsOffset *= 4;
-			this._AbsOffset += 0xF0000000;
+			this._AbsOffset += SolmedorCameraImpl.CAMERA_REGISTER_SPACE;
 
 			// The absolute range is only read here if absolute control is already on. Otherwise
 			// the Absolute setter or Reload reads it.
@@ -204,14 +204,14 @@ namespace Solmedor.net
 					// Scales the value up by 1000 until it reaches 1 or the suffix index reaches
 					// 3. For example, 0.0025 becomes 2.50ms, and 0 ends as 0.00ns after three
 					// steps.
-					Byte type = 0;
-					while ((value < 1) && (type < 3))
+					Byte suffixIndex = 0;
+					while ((value < 1) && (suffixIndex < 3))
 					{
 						value *= 1000;
-						++type;
+						++suffixIndex;
 					}
-					String[] typeStrings = new String[] { "sec", "ms", "us", "ns" };
-					return String.Format("{0:F2}{1}", value, typeStrings[type]);
+					String[] timeSuffixes = new String[] { "sec", "ms", "us", "ns" };
+					return String.Format("{0:F2}{1}", value, timeSuffixes[suffixIndex]);
 				}
 				case SolmedorFeatureUnit.Decibel:
 					return String.Format("{0:F1}dB", value);
@@ -249,14 +249,14 @@ namespace Solmedor.net
 					break;
 				case SolmedorFeatureUnit.Time:
 				{
-					String[] typeStrings = new String[] { "sec", "ms", "us", "ns" };
+					String[] timeSuffixes = new String[] { "sec", "ms", "us", "ns" };
 
 					// Divides by 1000 for each suffix passed before the matching one. For example,
 					// "2.50ms" becomes 0.0025 seconds. A value with no known suffix is divided
 					// four times.
-					foreach (String type in typeStrings)
+					foreach (String suffix in timeSuffixes)
 					{
-						if (value.EndsWith(type))
+						if (value.EndsWith(suffix))
 							break;
 
 						floatValue /= 1000;
@@ -478,11 +478,11 @@ namespace Solmedor.net
 				if ((value < this.MinValue) || (value > this.MaxValue))
 					throw new ArgumentException("The value is outside the allowed boundaries of the camera for this feature.");
 
-				bool isUV = this.Name.ToLower() == "colorub";
-				UInt32 oldValue = isUV ? this._Register.WhiteBalance.UValue : this._Register.Brightness.Value;
+				bool isColorUB = this.Name.ToLower() == "colorub";
+				UInt32 oldValue = isColorUB ? this._Register.WhiteBalance.UValue : this._Register.Brightness.Value;
 				try
 				{
-					if (isUV)
+					if (isColorUB)
 						this._Register.WhiteBalance.UValue = value;
 					else
 						this._Register.Brightness.Value = value;
@@ -491,7 +491,7 @@ namespace Solmedor.net
 				}
 				catch
 				{
-					if (isUV)
+					if (isColorUB)
 						this._Register.WhiteBalance.UValue = oldValue;
 					else
 						this._Register.Brightness.Value = oldValue;
@@ -529,13 +529,13 @@ namespace Solmedor.net
 
 				if (this.SoftAbsolute)
 				{
-					Single value2;
-					if (!this._SettingsCalculator.AbsoluteToRelative(value, out value2))
+					Single rawValue;
+					if (!this._SettingsCalculator.AbsoluteToRelative(value, out rawValue))
 						throw new NotSupportedException("The feature is unsupported.");
 
 					// The converted value is truncated toward zero and then passes through the
 					// Value setter's own range and mode checks.
-					this.Value = (UInt32)value2;
+					this.Value = (UInt32)rawValue;
 					return;
 				}
 
