@@ -174,8 +174,8 @@ public class CFiCamera : IDisposable {
 
   public int InitStream(ref IntPtr hPreviewWindow, RECT pPreviewWindowRect) {
     int ret = DShowCSPINVOKE.CFiCamera_InitStream__SWIG_1(swigCPtr, ref hPreviewWindow, RECT.getCPtr(pPreviewWindowRect));
-    // Overloads that take a RECT, a ref handle, a DWORDLONG or a TRIGGER_REG check for an
-    // exception the native side queued during the call. They rethrow it here so it surfaces on
+    // Calls that take a ref window handle, and AllocVideoCaptureFile and SetTriggerModeReg, check
+    // for an exception the native side queued during the call. They rethrow it here so it surfaces on
     // this thread instead of staying pending. The other overloads only return the int status.
     if (DShowCSPINVOKE.SWIGPendingException.Pending) throw DShowCSPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -200,7 +200,7 @@ public class DShowCS {
   }
 
   /// <summary>
-  /// The returned status wrapper owns its native block. a_pdwBufferSize goes in as the capacity of
+  /// The returned status wrapper does not free its native block. a_pdwBufferSize goes in as the capacity of
   /// a_pRgbBuffer and may come back changed by the native side, so read it after the call.
   /// </summary>
   public static SWIGTYPE_p_SolmeDor_STATUS Yuv2Bgr(ref SolmeDor_CAMERA_FRAME a_pCameraFrame, IntPtr a_pRgbBuffer, ref uint a_pdwBufferSize) {
@@ -918,7 +918,7 @@ public class DShowCS {
   }
 
   /// <summary>
-  /// The result wrapper owns its native 64-bit value.
+  /// The result wrapper does not free its native 64-bit value.
   /// </summary>
   public static SWIGTYPE_p_ULONGLONG FiAvgTPFFromPktSize(uint arg0, uint arg1) {
     SWIGTYPE_p_ULONGLONG ret = new SWIGTYPE_p_ULONGLONG(DShowCSPINVOKE.FiAvgTPFFromPktSize(arg0, arg1), true);

@@ -1726,9 +1726,10 @@ partial class DShowCSPINVOKE {
   public static extern float ubCalcIsoBandwidthPercentage(byte jarg1, uint jarg2);
 
   /// <summary>
-  /// The three CRC variants share one signature: a data pointer, a byte count and a handle that
-  /// receives the result. The data pointer is a raw IntPtr, so the caller must keep that memory
-  /// fixed or unmanaged for the whole call.
+  /// The three CRC variants share one signature: a data pointer, a count of doublets (XOR
+  /// variant) or quadlets (the two CRC16C variants) and a handle that receives the result. The
+  /// data pointer is a raw IntPtr, so the caller must keep that memory fixed or unmanaged for the
+  /// whole call.
   /// </summary>
   [DllImport("DShowCS", EntryPoint="CSharp_ubCRC16XORImplementation")]
   public static extern int ubCRC16XORImplementation(IntPtr jarg1, uint jarg2, HandleRef jarg3);
@@ -2076,8 +2077,7 @@ partial class DShowCSPINVOKE {
   public static extern int CFiCamera_GetCurrentFrameRate(HandleRef jarg1, out SolmeDor_FPS jarg2);
 
   /// <summary>
-  /// The packet size is written into the object passed as jarg4, not returned. The int result is
-  /// the status.
+  /// The int result is the packet size; jarg4 is the custom rectangle.
   /// </summary>
   [DllImport("DShowCS", EntryPoint="CSharp_CFiCamera_GetCurrentPacketSize")]
   public static extern int CFiCamera_GetCurrentPacketSize(HandleRef jarg1, int jarg2, int jarg3, HandleRef jarg4);

@@ -52,11 +52,9 @@ public class Fi_VIDEO_FORMAT_INFO : IDisposable {
       if (DShowCSPINVOKE.SWIGPendingException.Pending) throw DShowCSPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      // Unlike the other getters, this one wraps the result with ownership true, so the caller
-      // owns the returned native object and should dispose it.
+      // The ownership flag is ignored: the pointer wrapper never frees the native object.
       SWIGTYPE_p_VIDEO_STREAM_CONFIG_CAPS ret = new SWIGTYPE_p_VIDEO_STREAM_CONFIG_CAPS(DShowCSPINVOKE.Fi_VIDEO_FORMAT_INFO_ConfigCaps_get(swigCPtr), true);
-      // If a native exception is pending, the owning wrapper just built is left for the finalizer
-      // to free.
+      // If a native exception is pending, the wrapper just built is dropped.
       if (DShowCSPINVOKE.SWIGPendingException.Pending) throw DShowCSPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace Solmedor.net.DShow {
 
-  /** Represents a native type.
-   * @nolibrarydoc
-   */
+  /// <summary>
+  /// Opaque wrapper around a native pointer; it never frees the pointer it holds.
+  /// </summary>
   public class SWIGTYPE_p_p_LONGLONG {
     private HandleRef swigCPtr;
 

@@ -66,8 +66,7 @@ public class SolmeDor_FPS_INFO : IDisposable {
       if (DShowCSPINVOKE.SWIGPendingException.Pending) throw DShowCSPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      // Passing true makes the returned wrapper responsible for freeing its own native memory,
-      // unlike the other pointer-valued fields.
+      // The ownership flag is ignored: the pointer wrapper never frees its native memory.
       SWIGTYPE_p_TRANSMIT_SPEED ret = new SWIGTYPE_p_TRANSMIT_SPEED(DShowCSPINVOKE.SolmeDor_FPS_INFO_MinRate_get(swigCPtr), true);
       if (DShowCSPINVOKE.SWIGPendingException.Pending) throw DShowCSPINVOKE.SWIGPendingException.Retrieve();
       return ret;
